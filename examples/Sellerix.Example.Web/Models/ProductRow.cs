@@ -3,7 +3,7 @@ using Sellerix.BaseCommon.Web.Rcl.Models;
 namespace Sellerix.Example.Web.Models
 {
     /// <summary>
-    /// The caller's grid row type; its links point at a products area the example does not have.
+    /// The caller's grid row type; its links point at product pages the example does not have.
     /// </summary>
     public class ProductRow : BaseManageModel
     {
