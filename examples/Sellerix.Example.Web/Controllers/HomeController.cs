@@ -4,6 +4,7 @@ using Sellerix.Example.Web.Models;
 
 namespace Sellerix.Example.Web.Controllers
 {
+    [NoArea]
     public class HomeController : Controller
     {
         public IActionResult Index()
