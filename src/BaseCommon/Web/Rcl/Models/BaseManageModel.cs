@@ -39,14 +39,12 @@ namespace Sellerix.BaseCommon.Web.Rcl.Models
             get
             {
                 // Standard links come first, then AditionalLinks appended in order.
-                var append = HtmlExtensions.HtmlExtensions.ActionsSb(EditHref, DetailsHref, DeleteHref, DeleteConfirmHref,
-                    DeleteMessage, DuplicateHref).Append(AditionalActions);
+                var htmlString = HtmlExtensions.HtmlExtensions.ActionsSb(EditHref, DetailsHref, DeleteHref, DeleteConfirmHref,
+                    DeleteMessage, DuplicateHref).Append(AditionalActions).ToString();
 
-                var htmlString = append.ToString();
-
-                    return IsActionsVertical
-                    ? Sellerix.HtmlExtensions.HtmlExtensions.ActionGroupVertical(htmlString)
-                    : Sellerix.HtmlExtensions.HtmlExtensions.ActionGroupHorizontal(htmlString);
+                return IsActionsVertical
+                    ? HtmlExtensions.HtmlExtensions.ActionGroupVertical(htmlString)
+                    : HtmlExtensions.HtmlExtensions.ActionGroupHorizontal(htmlString);
             }
         }
 
@@ -60,7 +58,7 @@ namespace Sellerix.BaseCommon.Web.Rcl.Models
 
         public HtmlString ActionList()
         {
-            return Sellerix.HtmlExtensions.HtmlExtensions.Actions(EditHref, DetailsHref, DeleteHref, DeleteConfirmHref, DeleteMessage, DuplicateHref);
+            return HtmlExtensions.HtmlExtensions.Actions(EditHref, DetailsHref, DeleteHref, DeleteConfirmHref, DeleteMessage, DuplicateHref);
         }
     }
 }
