@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Sellerix.BaseCommon.Web.Rcl.Models;
 
 namespace Sellerix.BaseCommon.Web.Rcl.Models;
 
